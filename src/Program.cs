@@ -66,7 +66,7 @@ namespace CourseXML
 
 
                     Console.Write("\nNew Section? (Y/N)");
-                    if (Console.ReadLine().ToString().Equals("N"))
+                    if (Console.ReadLine().Equals("N"))
                     {
                         bNewSections = false;
                     }
@@ -75,7 +75,7 @@ namespace CourseXML
                 }
 
                 Console.Write("\nNew Course? (Y/N)");
-                if (Console.ReadLine().ToString().Equals("N"))
+                if (Console.ReadLine().Equals("N"))
                 {
                     bNewCourses = false;
                 }
